@@ -147,8 +147,8 @@ namespace AirportMaker
             if (cbMarkerStyle.Text != "Painted grass")
                 marker = MarkingType.Asphaltpaint;
             GroundMarking mark = new GroundMarking((int)numRwyWidth.Value, (int)numRwyLength.Value, (int)numMarker.Value, corners, marker);
-            // The Y offset is negated here, while the grass export passes its Y offset unchanged;
-            // the sign is what reaches Windsock.
+            // The preview's Y offset runs against OBJ z, so it is negated here and for the grass:
+            // given the same offsets, the two stand at the same point.
             Windsock wind = new Windsock((int)numWindOffX.Value, -(int)numWindOffY.Value);
             List<string> output = new List<string>();
             // Save grass marking
@@ -164,7 +164,7 @@ namespace AirportMaker
             // markings start at 0 with index 1.
             if ( checkBox1.Checked )
             {
-                Grass grass = new Grass((int)numGrassWidth.Value, (int)numGrassLength.Value, (int)numGrassOffX.Value, (int)numGrassOffY.Value);
+                Grass grass = new Grass((int)numGrassWidth.Value, (int)numGrassLength.Value, (int)numGrassOffX.Value, -(int)numGrassOffY.Value);
                 output.AddRange(grass.GetGrassOBJ(0, 1));
                 output.AddRange(mark.GetGrassPaintOBJ(grass.GetAllVertexCount(), 2));
             }
