@@ -86,7 +86,7 @@ namespace AirportMaker
             Pen pen = new Pen(Color.Black);
             Pen penY = new Pen(Color.Yellow, 2);            
             // Draw background
-            g.FillRectangle(new SolidBrush(Color.White), 0, 0, 451, 501);
+            g.FillRectangle(Brushes.White, 0, 0, 451, 501);
             // Draw grass
             float gw, gh, xo, yo;
             gw = (float)numGrassWidth.Value / 2 * scale;
@@ -96,12 +96,12 @@ namespace AirportMaker
             // Axes are swapped on screen: the X offset moves the grass vertically and the Y offset
             // horizontally, both subtracted from the centre point (225, 250). The windsock and the
             // mouse placement use the same mapping.
-            g.FillRectangle(new SolidBrush(Color.Green), 225-gw-yo, 250-gh-xo, gw*2, gh*2);
+            g.FillRectangle(Brushes.Green, 225-gw-yo, 250-gh-xo, gw*2, gh*2);
             // Draw runway
             float rw, rh;
             rw = (float)numRwyWidth.Value / 2 * scale;
             rh = (float)numRwyLength.Value / 2 * scale;
-            g.FillRectangle(new SolidBrush(Color.ForestGreen), 225- rw, 250- rh, rw * 2, rh * 2);
+            g.FillRectangle(Brushes.ForestGreen, 225- rw, 250- rh, rw * 2, rh * 2);
             // Draw corner markers
             int inner = 0;
             // Any text other than "Outer", including user-typed text, draws inner corners; SaveOBJ
@@ -129,10 +129,13 @@ namespace AirportMaker
             wox = (float)numWindOffX.Value * scale;
             woy = (float)numWindOffY.Value * scale;
             // The 8x8 ellipse is offset by 4 so its centre sits on the windsock position.
-            g.FillEllipse(new SolidBrush(Color.Red), 225-4-woy, 250-4-wox, 8, 8);
+            g.FillEllipse(Brushes.Red, 225-4-woy, 250-4-wox, 8, 8);
             // Draw axes
             g.DrawLine(pen, 225, 0, 225, 500);
             g.DrawLine(pen, 0, 250, 451, 250);
+            pen.Dispose();
+            penY.Dispose();
+            g.Dispose();
         }
 
         void SaveOBJ(string filename)
@@ -243,8 +246,9 @@ namespace AirportMaker
                 // Screen-to-model inverse of the preview mapping: panel Y maps to the X offset and
                 // panel X to the Y offset, both measured from the axis crossing at (225, 250).
                 // Example: scale 0.48, click at Y=202 gives X offset (250-202)/0.48 = 100 m.
-                numWindOffX.Value = (decimal)((250 - ptCursor.Y) / scale);
-                numWindOffY.Value = (decimal)((225 - ptCursor.X) / scale);
+                // At small scales a click can map past the controls' range; it is held at the limit.
+                numWindOffX.Value = Math.Max(numWindOffX.Minimum, Math.Min(numWindOffX.Maximum, (decimal)((250 - ptCursor.Y) / scale)));
+                numWindOffY.Value = Math.Max(numWindOffY.Minimum, Math.Min(numWindOffY.Maximum, (decimal)((225 - ptCursor.X) / scale)));
             }
         }
 

@@ -98,27 +98,33 @@ namespace AirportMaker.Tests
                 Button button = Private.Field<Button>(form, "button2");
                 NumericUpDown offsetX = Private.Field<NumericUpDown>(form, "numWindOffX");
                 NumericUpDown offsetY = Private.Field<NumericUpDown>(form, "numWindOffY");
-                Action clickAt = () =>
+                Action<Point> clickAt = point =>
                 {
-                    // At scale 0.48, (177, 202) lies 100 m up and 100 m left of the axis crossing.
-                    Cursor.Position = panel.PointToScreen(new Point(177, 202));
+                    Cursor.Position = panel.PointToScreen(point);
                     typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { EventArgs.Empty });
                 };
 
-                clickAt();
+                // At scale 0.48, (177, 202) lies 100 m up and 100 m left of the axis crossing.
+                clickAt(new Point(177, 202));
                 Assert.Equal(0m, offsetX.Value);
 
                 button.PerformClick();
                 Assert.Equal(Color.LightGreen, button.BackColor);
                 Assert.Equal(Cursors.Cross, panel.Cursor);
-                clickAt();
+                clickAt(new Point(177, 202));
                 Assert.Equal(100.0, (double)offsetX.Value, 3);
                 Assert.Equal(100.0, (double)offsetY.Value, 3);
+
+                // At grass length 2500 (scale 0.192) the top edge maps past 1000 m and is held there.
+                Private.Field<NumericUpDown>(form, "numGrassLength").Value = 2500;
+                clickAt(new Point(177, 2));
+                Assert.Equal(1000m, offsetX.Value);
+                Assert.Equal(250.0, (double)offsetY.Value, 3);
 
                 offsetX.Value = 0;
                 button.PerformClick();
                 Assert.Equal(Cursors.Arrow, panel.Cursor);
-                clickAt();
+                clickAt(new Point(177, 202));
                 Assert.Equal(0m, offsetX.Value);
             }
         }
