@@ -383,13 +383,9 @@ namespace AirportMaker
                 // y plus Y is written as OBJ z. The formatted value is rounded to 4 decimals, so x
                 // = 0.0354 with X = 10 gives "10.0354".
                 vertices.Add(string.Format("v {0} {1} {2}",
-                    new object[]
-                    {
-                        string.Format(provider, "{0:0.0000}", new object[]{(vertex.x + this.X)}),
-                        string.Format(provider, "{0:0.0000}", new object[]{vertex.z}),
-                        string.Format(provider, "{0:0.0000}", new object[]{(vertex.y + this.Y)})
-                    }
-                ));
+                    string.Format(provider, "{0:0.0000}", vertex.x + this.X),
+                    string.Format(provider, "{0:0.0000}", vertex.z),
+                    string.Format(provider, "{0:0.0000}", vertex.y + this.Y)));
             }
             vertices.Add("");
             foreach (string normal in _poleNormals)
@@ -419,13 +415,9 @@ namespace AirportMaker
             foreach (Vertex vertex in _windsockVertices)
             {
                 vertices.Add(string.Format("v {0} {1} {2}",
-                    new object[]
-                    {
-                        string.Format(provider, "{0:0.0000}", new object[]{(vertex.x + this.X)}),
-                        string.Format(provider, "{0:0.0000}", new object[]{vertex.z}),
-                        string.Format(provider, "{0:0.0000}", new object[]{(vertex.y + this.Y)})
-                    }
-                ));
+                    string.Format(provider, "{0:0.0000}", vertex.x + this.X),
+                    string.Format(provider, "{0:0.0000}", vertex.z),
+                    string.Format(provider, "{0:0.0000}", vertex.y + this.Y)));
             }
             vertices.Add("");
             foreach (string windsockNormal in _windsockNormals)
