@@ -121,8 +121,8 @@ namespace AirportMaker
             float oy = 250 - rh;  // start point
             for ( int i = 1; i <= numMarker.Value; i++ )
             {
-                g.DrawLine(penY, 225 - rw, oy - 3 + (float)i*dist, 225 - rw, oy + 3 + (float)i*dist);
-                g.DrawLine(penY, 225 + rw, oy - 3 + (float)i * dist, 225 + rw, oy + 3 + (float)i * dist);
+                g.DrawLine(penY, 225 - rw, oy - 3 + i*dist, 225 - rw, oy + 3 + i*dist);
+                g.DrawLine(penY, 225 + rw, oy - 3 + i * dist, 225 + rw, oy + 3 + i * dist);
             }
             // Draw windsock
             float wox, woy;
