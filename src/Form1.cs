@@ -36,7 +36,7 @@ namespace AirportMaker
         /// </summary>
         List<string> BuildMaterialG()
         {
-            List<string> list = new List<string>() {
+            return new List<string>() {
                 "newmtl 01_Default",
                 "    Ns 10.0000",
                 "    Ni 1.5000",
@@ -49,7 +49,6 @@ namespace AirportMaker
                 "    Ks 0.0000 0.0000 0.0000",
                 "    Ke 0.0000 0.0000 0.0000"
             };
-            return list;
         }
 
         /// <summary>
@@ -57,7 +56,7 @@ namespace AirportMaker
         /// </summary>
         List<string> BuildMaterialO()
         {
-            List<string> list = new List<string>() {
+            return new List<string>() {
                 "newmtl 01_Default",
                 "    Ns 10.0000",
                 "    Ni 1.5000",
@@ -70,7 +69,6 @@ namespace AirportMaker
                 "    Ks 0.0000 0.0000 0.0000",
                 "    Ke 0.0000 0.0000 0.0000"
             };
-            return list;
         }
 
         void GenerateScheme()
