@@ -250,7 +250,7 @@ namespace AirportMaker
             }
         }
 
-        private void button03_Click(object sender, EventArgs e)
+        private void button3_Click(object sender, EventArgs e)
         {
             about.ShowDialog();
         }
@@ -297,7 +297,7 @@ namespace AirportMaker
             this.panel1 = new Panel();
             this.button2 = new Button();
             this.saveFileDialog1 = new SaveFileDialog();
-            this.button03 = new Button();
+            this.button3 = new Button();
             ((System.ComponentModel.ISupportInitialize)(this.numGrassLength)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numGrassWidth)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numGrassOffY)).BeginInit();
@@ -626,21 +626,21 @@ namespace AirportMaker
             this.button2.UseVisualStyleBackColor = true;
             this.button2.Click += new EventHandler(this.button2_Click);
             // 
-            // button03
+            // button3
             // 
-            this.button03.Location = new Point(669, 520);
-            this.button03.Name = "button03";
-            this.button03.Size = new Size(102, 39);
-            this.button03.TabIndex = 22;
-            this.button03.Text = "About";
-            this.button03.UseVisualStyleBackColor = true;
-            this.button03.Click += new EventHandler(this.button03_Click);
+            this.button3.Location = new Point(669, 520);
+            this.button3.Name = "button3";
+            this.button3.Size = new Size(102, 39);
+            this.button3.TabIndex = 22;
+            this.button3.Text = "About";
+            this.button3.UseVisualStyleBackColor = true;
+            this.button3.Click += new EventHandler(this.button3_Click);
             // 
             // Form1
             // 
             this.AutoScaleMode = AutoScaleMode.None;
             this.ClientSize = new Size(783, 568);
-            this.Controls.Add(this.button03);
+            this.Controls.Add(this.button3);
             this.Controls.Add(this.button2);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.groupBox3);
@@ -702,6 +702,6 @@ namespace AirportMaker
         private Button button2;
         private SaveFileDialog saveFileDialog1;
         private CheckBox checkBox1;
-        private Button button03;
+        private Button button3;
     }
 }

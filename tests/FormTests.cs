@@ -153,9 +153,9 @@ namespace AirportMaker.Tests
                     about.BeginInvoke(new Action(ok.PerformClick));
                 };
 
-                Private.Field<Button>(form, "button03").PerformClick();
+                Private.Field<Button>(form, "button3").PerformClick();
                 Assert.False(about.Visible);
-                Private.Field<Button>(form, "button03").PerformClick();
+                Private.Field<Button>(form, "button3").PerformClick();
 
                 Assert.Equal(2, opened);
                 Assert.Contains("AirportMaker", texts);
